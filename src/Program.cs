@@ -1,0 +1,1 @@
+new Xamarin.Forms.ConsolePlatform().LoadApplication(new testisvisible.App());
